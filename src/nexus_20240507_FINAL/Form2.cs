@@ -104,7 +104,7 @@ namespace nexus
         // Event handler for the FormClosing event
         private void Form2_FormClosing(object sender, FormClosingEventArgs e)
         {
-
+            Application.ExitThread();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -131,6 +131,7 @@ namespace nexus
             path.AddArc(button.Width - radius, button.Height - radius, radius, radius, 0, 90); // Bottom-right corner
             path.AddArc(0, button.Height - radius, radius, radius, 90, 90); // Bottom-left corner
             path.AddArc(0, 0, radius, radius, 180, 90); // Top-left corner
+            path.CloseFigure(); // libgdiplus (Mono) paints nothing for a region made of an open figure
             button.Region = new Region(path);
         }
 
@@ -345,7 +346,7 @@ namespace nexus
         {
             string machineName = System.Environment.MachineName;
             string userName = Environment.UserName;
-            string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList[1].ToString();
+            string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
             string macAddre = "";
             foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
             {
@@ -416,7 +417,7 @@ namespace nexus
 
                         string machineName = System.Environment.MachineName;
                         string userName = Environment.UserName;
-                        string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList[1].ToString();
+                        string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
                         string macAddre = "";
                         foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
                         {
@@ -492,7 +493,7 @@ namespace nexus
                     {
                         string machineName = System.Environment.MachineName;
                         string userName = Environment.UserName;
-                        string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList[1].ToString();
+                        string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
                         string macAddre = "";
 
                         foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
@@ -577,7 +578,7 @@ namespace nexus
 
                 string machineName = System.Environment.MachineName;
                 string userName = Environment.UserName;
-                string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList[1].ToString();
+                string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
                 string macAddre = "";
 
                 foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())

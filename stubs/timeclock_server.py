@@ -1,0 +1,97 @@
+"""Stand-in for the timeclock server (http://timeclock.example/api/*.php), which cannot be had here.
+
+Serves the four endpoints that Form2 posts to, on 127.0.0.1 port 80, and keeps what it records in a
+JSON file (the first argument, else timeclock.json in the temp folder). Every reply comes from that state.
+"""
+import json
+import os
+import sys
+import tempfile
+from datetime import datetime
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from threading import Lock
+from urllib.parse import parse_qs
+
+STATE = sys.argv[1] if len(sys.argv) > 1 else os.path.join(tempfile.gettempdir(), "timeclock.json")
+PC_FIELDS = ("macaddr", "ipaddr", "pcname", "username")
+lock = Lock()
+
+
+def load():
+    if os.path.exists(STATE):
+        with open(STATE) as f:
+            return json.load(f)
+    return {"timed_in": {}, "shifts": [], "statuses": []}
+
+
+def save(state):
+    with open(STATE, "w") as f:
+        json.dump(state, f, indent=1)
+
+
+def checker(state, form):
+    return "1" if form.get("id") in state["timed_in"] else "0"
+
+
+def timein(state, form):
+    if form.get("id") in state["timed_in"]:
+        return "0"
+    state["timed_in"][form.get("id")] = dict({k: form.get(k) for k in PC_FIELDS}, time_in=now())
+    return "1"
+
+
+def timeout(state, form):
+    shift = state["timed_in"].pop(form.get("id"), None)
+    if shift is None:
+        return ""
+    shift.update(id=form.get("id"), time_out=now(), ack=form.get("ack"))
+    state["shifts"].append(shift)
+    return "1"
+
+
+def adherence(state, form):
+    record = {k: form.get(k) for k in PC_FIELDS + ("agentID", "status")}
+    state["statuses"].append(dict(record, time=now()))
+    return "1"
+
+
+def now():
+    return datetime.now().isoformat(timespec="seconds")
+
+
+ENDPOINTS = {"/api/checker.php": checker, "/api/timein.php": timein,
+             "/api/timeout.php": timeout, "/api/adherence.php": adherence}
+
+
+class Handler(BaseHTTPRequestHandler):
+    protocol_version = "HTTP/1.1"
+
+    def do_POST(self):
+        body = self.rfile.read(int(self.headers.get("Content-Length") or 0)).decode()
+        form = {k: v[0] for k, v in parse_qs(body, keep_blank_values=True).items()}
+        endpoint = ENDPOINTS.get(self.path)
+        if endpoint is None:
+            self.reply(404, "")
+            return
+        with lock:
+            state = load()
+            answer = endpoint(state, form)
+            save(state)
+        print(f"{self.path} {form} -> {answer!r}", flush=True)
+        self.reply(200, answer)
+
+    def reply(self, code, text):
+        data = text.encode()
+        self.send_response(code)
+        self.send_header("Content-Type", "text/plain")
+        self.send_header("Content-Length", str(len(data)))
+        self.end_headers()
+        self.wfile.write(data)
+
+    def log_message(self, *args):
+        pass
+
+
+if __name__ == "__main__":
+    print(f"timeclock stand-in on 127.0.0.1:80, state in {STATE}", flush=True)
+    ThreadingHTTPServer(("127.0.0.1", 80), Handler).serve_forever()
