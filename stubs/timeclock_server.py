@@ -1,18 +1,17 @@
 """Stand-in for the timeclock server (http://timeclock.example/api/*.php), which cannot be had here.
 
 Serves the four endpoints that Form2 posts to, on 127.0.0.1 port 80, and keeps what it records in a
-JSON file (the first argument, else timeclock.json in the temp folder). Every reply comes from that state.
+JSON file, timeclock.json in the temp folder. Every reply comes from that state.
 """
 import json
 import os
-import sys
 import tempfile
 from datetime import datetime
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from threading import Lock
 from urllib.parse import parse_qs
 
-STATE = sys.argv[1] if len(sys.argv) > 1 else os.path.join(tempfile.gettempdir(), "timeclock.json")
+STATE = os.path.join(tempfile.gettempdir(), "timeclock.json")
 PC_FIELDS = ("macaddr", "ipaddr", "pcname", "username")
 lock = Lock()
 
