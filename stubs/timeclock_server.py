@@ -1,10 +1,12 @@
-"""Stand-in for the timeclock server (http://timeclock.example/api/*.php), which cannot be had here.
+"""Stand-in for the timeclock server (https://timeclock.example/api/*.php), which cannot be had here.
 
-Serves the four endpoints that Form2 posts to, on 127.0.0.1 port 80, and keeps what it records in a
-JSON file, timeclock.json in the temp folder. Every reply comes from that state.
+Serves the four endpoints that Form2 posts to over HTTPS (TLS 1.2 or later) on 127.0.0.1 port 443, with
+the certificate that setup.sh makes (timeclock.crt and timeclock.key in the temp folder), and keeps what
+it records in a JSON file, timeclock.json in the temp folder. Every reply comes from that state.
 """
 import json
 import os
+import ssl
 import tempfile
 from datetime import datetime
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -12,6 +14,7 @@ from threading import Lock
 from urllib.parse import parse_qs
 
 STATE = os.path.join(tempfile.gettempdir(), "timeclock.json")
+CERT = os.path.join(tempfile.gettempdir(), "timeclock")
 PC_FIELDS = ("macaddr", "ipaddr", "pcname", "username")
 lock = Lock()
 
@@ -42,10 +45,10 @@ def timein(state, form):
 def timeout(state, form):
     shift = state["timed_in"].pop(form.get("id"), None)
     if shift is None:
-        return ""
+        return "You are not timed in."
     shift.update(id=form.get("id"), time_out=now(), ack=form.get("ack"))
     state["shifts"].append(shift)
-    return "1"
+    return ""
 
 
 def adherence(state, form):
@@ -92,5 +95,10 @@ class Handler(BaseHTTPRequestHandler):
 
 
 if __name__ == "__main__":
-    print(f"timeclock stand-in on 127.0.0.1:80, state in {STATE}", flush=True)
-    ThreadingHTTPServer(("127.0.0.1", 80), Handler).serve_forever()
+    print(f"timeclock stand-in on https://127.0.0.1:443, state in {STATE}", flush=True)
+    context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    context.minimum_version = ssl.TLSVersion.TLSv1_2
+    context.load_cert_chain(CERT + ".crt", CERT + ".key")
+    server = ThreadingHTTPServer(("127.0.0.1", 443), Handler)
+    server.socket = context.wrap_socket(server.socket, server_side=True)
+    server.serve_forever()

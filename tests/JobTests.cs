@@ -29,7 +29,7 @@ public class JobTests
     }
 
     static void TimeInAtServer(string id) =>
-        new WebClient().UploadString("http://timeclock.example/api/timein.php", "id=" + id);
+        new WebClient().UploadString("https://timeclock.example/api/timein.php", "id=" + id);
 
     // What the stand-in has recorded (it keeps it in timeclock.json in the temp folder).
     static Dictionary<string, object> State() =>
@@ -52,6 +52,38 @@ public class JobTests
         start.Dispose();
         guard.Dispose();
         return ended;
+    }
+
+    // Runs `act` with the timeclock server out of reach (its requests go to a closed port); returns what it wrote to the console.
+    static string WithServerDown(Action act)
+    {
+        IWebProxy proxy = WebRequest.DefaultWebProxy;
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+        Console.SetOut(output);
+        try { act(); }
+        finally { Console.SetOut(console); WebRequest.DefaultWebProxy = proxy; }
+        return output.ToString();
+    }
+
+    // Closes a message box that `act` opens and fails, so that a wrong branch fails the test instead of blocking it.
+    static void NoMessageBox(Action act)
+    {
+        bool shown = false;
+        Timer dismiss = new Timer { Interval = 500 };
+        dismiss.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is NEXUS || f is Form2)).ToList())
+            {
+                shown = true;
+                box.Close();
+            }
+        };
+        dismiss.Start();
+        try { act(); }
+        finally { dismiss.Dispose(); }
+        Assert.False(shown, "a message box was shown");
     }
 
     static void LogIn(NEXUS login, string id)
@@ -135,6 +167,10 @@ public class JobTests
             Assert.True(Find(main, "timein").Visible);
             Assert.False(Find(main, "timeout").Visible);
         }
+        Form2 opened = null;
+        Assert.Contains("An error occurred", WithServerDown(() => opened = Open(NewId())));
+        using (opened)
+            Assert.True(opened.Visible);
     }
 
     [Fact]
@@ -143,6 +179,8 @@ public class JobTests
         string id = NewId();
         using (Form2 main = Open(id))
         {
+            Assert.Contains("An error occurred", WithServerDown(((Button)Find(main, "timein")).PerformClick));
+            Assert.True(Find(main, "timein").Visible);
             ((Button)Find(main, "timein")).PerformClick();
             Assert.True(((Dictionary<string, object>)State()["timed_in"]).ContainsKey(id));
             Assert.True(Find(main, "timeout").Visible);
@@ -157,7 +195,7 @@ public class JobTests
         TimeInAtServer(id);
         using (Form2 main = Open(id))
         {
-            main.timeoutack(1);
+            NoMessageBox(() => main.timeoutack(1));
             Assert.Equal("1", Records("shifts").Single(s => (string)s["id"] == id)["ack"]);
             Assert.True(Find(main, "timein").Visible);
             Assert.False(Find(main, "timeout").Visible);
@@ -176,6 +214,7 @@ public class JobTests
             Assert.Equal(ColorTranslator.FromHtml("#80cc6b").ToArgb(), Find(main, "ready").BackColor.ToArgb());
             foreach (string other in new[] { "coaching", "meeting", "lunch", "training", "vreak" })
                 Assert.Equal(Color.WhiteSmoke.ToArgb(), Find(main, other).BackColor.ToArgb());
+            Assert.Contains("An error occurred", WithServerDown(((Button)Find(main, "lunch")).PerformClick));
             Assert.Equal(new object[] { "2", "1" },
                 Records("statuses").Where(s => (string)s["agentID"] == id).Select(s => s["status"]));
         }

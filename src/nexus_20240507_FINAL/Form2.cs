@@ -306,10 +306,18 @@ namespace nexus
             if (NetworkInterface.GetIsNetworkAvailable())
             {
                 Ping pingSender = new Ping();
-                PingReply reply = pingSender.Send("www.google.com");
+                PingReply reply = null;
+                try
+                {
+                    reply = pingSender.Send("www.google.com");
+                }
+                catch (Exception ex) when (ex is PingException || ex is System.Net.Sockets.SocketException)
+                {
+                    // No reply (the host could not be resolved or reached): the no-connection message below is shown
+                }
 
                 // Check if the ping was successful
-                if (reply.Status == IPStatus.Success)
+                if (reply != null && reply.Status == IPStatus.Success)
                 {
                     void checker2()
                     {
@@ -327,7 +335,14 @@ namespace nexus
                         }
 
                     }
-                    checker2();
+                    try
+                    {
+                        checker2();
+                    }
+                    catch (WebException ex)
+                    {
+                        Console.WriteLine("An error occurred: " + ex.Message);
+                    }
                 }
                 else
                 {
@@ -358,8 +373,8 @@ namespace nexus
                     macAddre = ni.GetPhysicalAddress().ToString();
                 }
             }
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls;
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://timeclock.example/api/timeout.php");
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://timeclock.example/api/timeout.php");
             string postData = "macaddr=" + Uri.EscapeDataString(macAddre);
             postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
             postData += "&pcname=" + Uri.EscapeDataString(machineName);
@@ -388,7 +403,7 @@ namespace nexus
             {
                 string responseContent = reader.ReadToEnd();
 
-                if(responseContent != "")
+                if(responseContent == "")
                 {
                     timeout.Hide();
                     timein.Show();
@@ -406,10 +421,18 @@ namespace nexus
             if (NetworkInterface.GetIsNetworkAvailable())
             {
                 Ping pingSender = new Ping();
-                PingReply reply = pingSender.Send("www.google.com");
+                PingReply reply = null;
+                try
+                {
+                    reply = pingSender.Send("www.google.com");
+                }
+                catch (Exception ex) when (ex is PingException || ex is System.Net.Sockets.SocketException)
+                {
+                    // No reply (the host could not be resolved or reached): the no-connection message below is shown
+                }
 
                 // Check if the ping was successful
-                if (reply.Status == IPStatus.Success)
+                if (reply != null && reply.Status == IPStatus.Success)
                 {
                     void checker2()
                     {
@@ -429,8 +452,8 @@ namespace nexus
                                 macAddre = ni.GetPhysicalAddress().ToString();
                             }
                         }
-                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls;
-                        HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://timeclock.example/api/adherence.php");
+                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                        HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://timeclock.example/api/adherence.php");
                         string postData = "macaddr=" + Uri.EscapeDataString(macAddre);
                         postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
                         postData += "&pcname=" + Uri.EscapeDataString(machineName);
@@ -463,7 +486,14 @@ namespace nexus
                         }
 
                     }
-                    checker2();
+                    try
+                    {
+                        checker2();
+                    }
+                    catch (WebException ex)
+                    {
+                        Console.WriteLine("An error occurred: " + ex.Message);
+                    }
                 }
                 else
                 {
@@ -484,10 +514,18 @@ namespace nexus
             if (NetworkInterface.GetIsNetworkAvailable())
             {
                 Ping pingSender = new Ping();
-                PingReply reply = pingSender.Send("www.google.com");
+                PingReply reply = null;
+                try
+                {
+                    reply = pingSender.Send("www.google.com");
+                }
+                catch (Exception ex) when (ex is PingException || ex is System.Net.Sockets.SocketException)
+                {
+                    // No reply (the host could not be resolved or reached): the no-connection message below is shown
+                }
 
                 // Check if the ping was successful
-                if (reply.Status == IPStatus.Success)
+                if (reply != null && reply.Status == IPStatus.Success)
                 {
                     void checker2()
                     {
@@ -506,8 +544,8 @@ namespace nexus
                                 macAddre = ni.GetPhysicalAddress().ToString();
                             }
                         }
-                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls;
-                        HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://timeclock.example/api/timein.php");
+                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                        HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://timeclock.example/api/timein.php");
                         string postData = "macaddr=" + Uri.EscapeDataString(macAddre);
                         postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
                         postData += "&pcname=" + Uri.EscapeDataString(machineName);
@@ -557,7 +595,14 @@ namespace nexus
                         }
 
                     }
-                    checker2();
+                    try
+                    {
+                        checker2();
+                    }
+                    catch (WebException ex)
+                    {
+                        Console.WriteLine("An error occurred: " + ex.Message);
+                    }
                 }
                 else
                 {
@@ -591,8 +636,8 @@ namespace nexus
                         macAddre = ni.GetPhysicalAddress().ToString();
                     }
                 }
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls;
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://timeclock.example/api/checker.php");
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://timeclock.example/api/checker.php");
                 string postData = "macaddr=" + Uri.EscapeDataString(macAddre);
                 postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
                 postData += "&pcname=" + Uri.EscapeDataString(machineName);
@@ -649,13 +694,28 @@ namespace nexus
             if (NetworkInterface.GetIsNetworkAvailable())
             {
                 Ping pingSender = new Ping();
-                PingReply reply = pingSender.Send("www.google.com");
+                PingReply reply = null;
+                try
+                {
+                    reply = pingSender.Send("www.google.com");
+                }
+                catch (Exception ex) when (ex is PingException || ex is System.Net.Sockets.SocketException)
+                {
+                    // No reply (the host could not be resolved or reached): the no-connection message below is shown
+                }
 
                 // Check if the ping was successful
-                if (reply.Status == IPStatus.Success)
+                if (reply != null && reply.Status == IPStatus.Success)
                 {
 
-                    checker2(idn);
+                    try
+                    {
+                        checker2(idn);
+                    }
+                    catch (WebException ex)
+                    {
+                        Console.WriteLine("An error occurred: " + ex.Message);
+                    }
                 }
                 else
                 {
