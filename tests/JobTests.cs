@@ -54,17 +54,24 @@ public class JobTests
         return ended;
     }
 
+    // Runs `act` and returns what it wrote to the console.
+    static string ConsoleOutput(Action act)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try { act(); }
+        finally { Console.SetOut(console); }
+        return output.ToString();
+    }
+
     // Runs `act` with the timeclock server out of reach (its requests go to a closed port); returns what it wrote to the console.
     static string WithServerDown(Action act)
     {
         IWebProxy proxy = WebRequest.DefaultWebProxy;
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
-        Console.SetOut(output);
-        try { act(); }
-        finally { Console.SetOut(console); WebRequest.DefaultWebProxy = proxy; }
-        return output.ToString();
+        try { return ConsoleOutput(act); }
+        finally { WebRequest.DefaultWebProxy = proxy; }
     }
 
     // Closes a message box that `act` opens and fails, so that a wrong branch fails the test instead of blocking it.
@@ -224,15 +231,10 @@ public class JobTests
     public void AttendanceWritesThePortalUrlWithTheId()
     {
         string id = NewId();
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
+        string output;
         using (Form2 main = Open(id))
-        {
-            Console.SetOut(output);
-            try { ((Button)Find(main, "attendance")).PerformClick(); }
-            finally { Console.SetOut(console); }
-        }
-        Assert.Contains("https://portal.example/portal/employee/attendance.php?nexusappID=" + id, output.ToString());
+            output = ConsoleOutput(((Button)Find(main, "attendance")).PerformClick);
+        Assert.Contains("https://portal.example/portal/employee/attendance.php?nexusappID=" + id, output);
     }
 
     [Fact]
