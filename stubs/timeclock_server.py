@@ -100,5 +100,5 @@ if __name__ == "__main__":
     context.minimum_version = ssl.TLSVersion.TLSv1_2
     context.load_cert_chain(CERT + ".crt", CERT + ".key")
     server = ThreadingHTTPServer(("127.0.0.1", 443), Handler)
-    server.socket = context.wrap_socket(server.socket, server_side=True)
+    server.socket = context.wrap_socket(server.socket, server_side=True, do_handshake_on_connect=False)
     server.serve_forever()
