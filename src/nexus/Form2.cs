@@ -22,39 +22,35 @@ namespace nexus
             InitializeComponent();
             timer1.Start();
 
-            Label idnumber = new Label();
-
-            // Assuming "idnumber" is the name of your Label
-            Label label = (Label)this.Controls["idnumber"];
             idn = inputData;
-            label.Text = inputData;
+            idnumber.Text = inputData;
             
-            Button button = this.Controls.Find("timeout", true).FirstOrDefault() as Button;
+            Button timeoutButton = this.Controls.Find("timeout", true).FirstOrDefault() as Button;
 
-            if (button != null)
+            if (timeoutButton != null)
             {
-                button.BackColor = ColorTranslator.FromHtml("#fd6161");
+                timeoutButton.BackColor = ColorTranslator.FromHtml("#fd6161");
             }
 
 
-            Button button2 = this.Controls.Find("timein", true).FirstOrDefault() as Button;
+            Button timeinButton = this.Controls.Find("timein", true).FirstOrDefault() as Button;
 
-            if (button2 != null)
+            if (timeinButton != null)
             {
-                button2.BackColor = ColorTranslator.FromHtml("#80cc6b");
+                timeinButton.BackColor = ColorTranslator.FromHtml("#80cc6b");
             }
 
-            Button button3 = this.Controls.Find("attendance", true).FirstOrDefault() as Button;
+            Button attendanceButton = this.Controls.Find("attendance", true).FirstOrDefault() as Button;
 
-            if (button3 != null)
+            if (attendanceButton != null)
             {
-                button3.BackColor = ColorTranslator.FromHtml("#1C65BE");
+                attendanceButton.BackColor = ColorTranslator.FromHtml("#1C65BE");
             }
-            Button button4 = this.Controls.Find("logout", true).FirstOrDefault() as Button;
+            Button logoutButton = this.Controls.Find("logout", true).FirstOrDefault() as Button;
 
-            if (button4 != null)
+            if (logoutButton != null)
             {
-                button4.BackColor = ColorTranslator.FromHtml("#fd6161");
+                logoutButton.BackColor = ColorTranslator.FromHtml("#fd6161");
             }
             this.BackColor = ColorTranslator.FromHtml("#191919");
 
@@ -72,24 +68,23 @@ namespace nexus
 
 
 
-            Button populationButton = this.Controls.Find("ready", true).FirstOrDefault() as Button;
-            Button clusterButton = this.Controls.Find("coaching", true).FirstOrDefault() as Button;
-            Button densityButton = this.Controls.Find("meeting", true).FirstOrDefault() as Button;
-            Button lastCensusButton = this.Controls.Find("lunch", true).FirstOrDefault() as Button;
-            Button logoutButton = this.Controls.Find("training", true).FirstOrDefault() as Button;
-            Button clusterButton1 = this.Controls.Find("vreak", true).FirstOrDefault() as Button;
-            Button donateButton = this.Controls.Find("timein", true).FirstOrDefault() as Button;
+            Button readyButton = this.Controls.Find("ready", true).FirstOrDefault() as Button;
+            Button coachingButton = this.Controls.Find("coaching", true).FirstOrDefault() as Button;
+            Button meetingButton = this.Controls.Find("meeting", true).FirstOrDefault() as Button;
+            Button lunchButton = this.Controls.Find("lunch", true).FirstOrDefault() as Button;
+            Button trainingButton = this.Controls.Find("training", true).FirstOrDefault() as Button;
+            Button breakButton = this.Controls.Find("vreak", true).FirstOrDefault() as Button;
 
-            SetButtonBorderRadius(button, 10);
-            SetButtonBorderRadius(populationButton, 10);
-            SetButtonBorderRadius(clusterButton, 10);
-            SetButtonBorderRadius(densityButton, 10);
-            SetButtonBorderRadius(lastCensusButton, 10);
+            SetButtonBorderRadius(timeoutButton, 10);
+            SetButtonBorderRadius(readyButton, 10);
+            SetButtonBorderRadius(coachingButton, 10);
+            SetButtonBorderRadius(meetingButton, 10);
+            SetButtonBorderRadius(lunchButton, 10);
+            SetButtonBorderRadius(trainingButton, 10);
+            SetButtonBorderRadius(breakButton, 10);
+            SetButtonBorderRadius(timeinButton, 10);
+            SetButtonBorderRadius(attendanceButton, 10);
             SetButtonBorderRadius(logoutButton, 10);
-            SetButtonBorderRadius(clusterButton1, 10);
-            SetButtonBorderRadius(donateButton, 10);
-            SetButtonBorderRadius(button3, 10);
-            SetButtonBorderRadius(button4, 10);
 
 
 
