@@ -219,7 +219,7 @@ public class JobTests
             Assert.Equal(ColorTranslator.FromHtml("#fa9324").ToArgb(), Find(main, "coaching").BackColor.ToArgb());
             ((Button)Find(main, "ready")).PerformClick();
             Assert.Equal(ColorTranslator.FromHtml("#80cc6b").ToArgb(), Find(main, "ready").BackColor.ToArgb());
-            foreach (string other in new[] { "coaching", "meeting", "lunch", "training", "vreak" })
+            foreach (string other in new[] { "coaching", "meeting", "lunch", "training", "break" })
                 Assert.Equal(Color.WhiteSmoke.ToArgb(), Find(main, other).BackColor.ToArgb());
             Assert.Contains("An error occurred", WithServerDown(((Button)Find(main, "lunch")).PerformClick));
             Assert.Equal(new object[] { "2", "1" },

@@ -23,7 +23,7 @@ namespace nexus
             this.meeting = new System.Windows.Forms.Button();
             this.lunch = new System.Windows.Forms.Button();
             this.training = new System.Windows.Forms.Button();
-            this.vreak = new System.Windows.Forms.Button();
+            this.@break = new System.Windows.Forms.Button();
             this.time = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
@@ -105,16 +105,16 @@ namespace nexus
             this.training.UseVisualStyleBackColor = true;
             this.training.Click += new System.EventHandler(this.training_Click);
             // 
-            // vreak
+            // break
             // 
-            this.vreak.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.vreak.Location = new System.Drawing.Point(233, 295);
-            this.vreak.Name = "vreak";
-            this.vreak.Size = new System.Drawing.Size(109, 32);
-            this.vreak.TabIndex = 10;
-            this.vreak.Text = "Break";
-            this.vreak.UseVisualStyleBackColor = true;
-            this.vreak.Click += new System.EventHandler(this.vreak_Click);
+            this.@break.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.@break.Location = new System.Drawing.Point(233, 295);
+            this.@break.Name = "break";
+            this.@break.Size = new System.Drawing.Size(109, 32);
+            this.@break.TabIndex = 10;
+            this.@break.Text = "Break";
+            this.@break.UseVisualStyleBackColor = true;
+            this.@break.Click += new System.EventHandler(this.break_Click);
             // 
             // time
             // 
@@ -211,7 +211,7 @@ namespace nexus
             this.Controls.Add(this.idnumber);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.time);
-            this.Controls.Add(this.vreak);
+            this.Controls.Add(this.@break);
             this.Controls.Add(this.training);
             this.Controls.Add(this.lunch);
             this.Controls.Add(this.meeting);
@@ -234,7 +234,7 @@ namespace nexus
         private System.Windows.Forms.Button meeting;
         private System.Windows.Forms.Button lunch;
         private System.Windows.Forms.Button training;
-        private System.Windows.Forms.Button vreak;
+        private System.Windows.Forms.Button @break;
         private System.Windows.Forms.Label time;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Timer timer1;

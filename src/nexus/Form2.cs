@@ -73,7 +73,7 @@ namespace nexus
             Button meetingButton = this.Controls.Find("meeting", true).FirstOrDefault() as Button;
             Button lunchButton = this.Controls.Find("lunch", true).FirstOrDefault() as Button;
             Button trainingButton = this.Controls.Find("training", true).FirstOrDefault() as Button;
-            Button breakButton = this.Controls.Find("vreak", true).FirstOrDefault() as Button;
+            Button breakButton = this.Controls.Find("break", true).FirstOrDefault() as Button;
 
             SetButtonBorderRadius(timeoutButton, 10);
             SetButtonBorderRadius(readyButton, 10);
@@ -151,7 +151,7 @@ namespace nexus
             button4.BackColor = System.Drawing.Color.WhiteSmoke;
             button4.ForeColor = Color.Black;
 
-            Button button5 = this.Controls.Find("vreak", true).FirstOrDefault() as Button;
+            Button button5 = this.Controls.Find("break", true).FirstOrDefault() as Button;
             button5.BackColor = System.Drawing.Color.WhiteSmoke;
             button5.ForeColor = Color.Black;
             sendmestate("1");
@@ -180,7 +180,7 @@ namespace nexus
             button4.BackColor = System.Drawing.Color.WhiteSmoke;
             button4.ForeColor = Color.Black;
 
-            Button button5 = this.Controls.Find("vreak", true).FirstOrDefault() as Button;
+            Button button5 = this.Controls.Find("break", true).FirstOrDefault() as Button;
             button5.BackColor = System.Drawing.Color.WhiteSmoke;
             button5.ForeColor = Color.Black;
             sendmestate("2");
@@ -206,7 +206,7 @@ namespace nexus
             button4.BackColor = System.Drawing.Color.WhiteSmoke;
             button4.ForeColor = Color.Black;
 
-            Button button5 = this.Controls.Find("vreak", true).FirstOrDefault() as Button;
+            Button button5 = this.Controls.Find("break", true).FirstOrDefault() as Button;
             button5.BackColor = System.Drawing.Color.WhiteSmoke;
             button5.ForeColor = Color.Black;
             sendmestate("3");
@@ -234,7 +234,7 @@ namespace nexus
             button4.BackColor = System.Drawing.Color.WhiteSmoke;
             button4.ForeColor = Color.Black;
 
-            Button button5 = this.Controls.Find("vreak", true).FirstOrDefault() as Button;
+            Button button5 = this.Controls.Find("break", true).FirstOrDefault() as Button;
             button5.BackColor = System.Drawing.Color.WhiteSmoke;
             button5.ForeColor = Color.Black;
             sendmestate("4");
@@ -263,13 +263,13 @@ namespace nexus
             button4.BackColor = System.Drawing.Color.WhiteSmoke;
             button4.ForeColor = Color.Black;
 
-            Button button5 = this.Controls.Find("vreak", true).FirstOrDefault() as Button;
+            Button button5 = this.Controls.Find("break", true).FirstOrDefault() as Button;
             button5.BackColor = System.Drawing.Color.WhiteSmoke;
             button5.ForeColor = Color.Black;
             sendmestate("5");
         }
 
-        private void vreak_Click(object sender, EventArgs e)
+        private void break_Click(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
             btn.BackColor = ColorTranslator.FromHtml("#1c65be");
