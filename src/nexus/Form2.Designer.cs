@@ -57,7 +57,7 @@ namespace nexus
             this.timeout.TabIndex = 5;
             this.timeout.Text = "Time Out";
             this.timeout.UseVisualStyleBackColor = false;
-            this.timeout.Click += new System.EventHandler(this.button1_Click);
+            this.timeout.Click += new System.EventHandler(this.timeout_Click);
             // 
             // coaching
             // 

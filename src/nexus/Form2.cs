@@ -102,9 +102,9 @@ namespace nexus
             Application.ExitThread();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void timeout_Click(object sender, EventArgs e)
         {
-            sendme();
+            sendtimeout();
         }
 
         private void textBox1_TextChanged(object sender, EventArgs e)
@@ -296,7 +296,7 @@ namespace nexus
             sendmestate("6");
         }
 
-        public void sendme()
+        public void sendtimeout()
         {
             if (NetworkInterface.GetIsNetworkAvailable())
             {
@@ -502,9 +502,9 @@ namespace nexus
         }
         private void timein_Click(object sender, EventArgs e)
         {
-            sendme2();
+            sendtimein();
         }
-        public void sendme2()
+        public void sendtimein()
         {
             if (NetworkInterface.GetIsNetworkAvailable())
             {
