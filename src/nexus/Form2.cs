@@ -314,7 +314,7 @@ namespace nexus
                 // Check if the ping was successful
                 if (reply != null && reply.Status == IPStatus.Success)
                 {
-                    void checker2()
+                    void confirm()
                     {
                         int check = 0;
                         DialogResult dialogResult = MessageBox.Show("Is your time log accurate? Please make a time adjustment if you need to modify your time log. You can automatically acknowledge your time log for this day by selecting YES.", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -332,7 +332,7 @@ namespace nexus
                     }
                     try
                     {
-                        checker2();
+                        confirm();
                     }
                     catch (WebException ex)
                     {
@@ -429,7 +429,7 @@ namespace nexus
                 // Check if the ping was successful
                 if (reply != null && reply.Status == IPStatus.Success)
                 {
-                    void checker2()
+                    void poststate()
                     {
 
 
@@ -483,7 +483,7 @@ namespace nexus
                     }
                     try
                     {
-                        checker2();
+                        poststate();
                     }
                     catch (WebException ex)
                     {
@@ -522,7 +522,7 @@ namespace nexus
                 // Check if the ping was successful
                 if (reply != null && reply.Status == IPStatus.Success)
                 {
-                    void checker2()
+                    void posttimein()
                     {
                         string machineName = System.Environment.MachineName;
                         string userName = Environment.UserName;
@@ -592,7 +592,7 @@ namespace nexus
                     }
                     try
                     {
-                        checker2();
+                        posttimein();
                     }
                     catch (WebException ex)
                     {
@@ -613,7 +613,7 @@ namespace nexus
 
         public void checker(string idn)
         {
-            void checker2(string iddn)
+            void postcheck(string id)
             {
 
                 string machineName = System.Environment.MachineName;
@@ -636,7 +636,7 @@ namespace nexus
                 string postData = "macaddr=" + Uri.EscapeDataString(macAddre);
                 postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
                 postData += "&pcname=" + Uri.EscapeDataString(machineName);
-                postData += "&id=" + Uri.EscapeDataString(iddn);
+                postData += "&id=" + Uri.EscapeDataString(id);
                 postData += "&username=" + Uri.EscapeDataString(userName);
 
                 byte[] byteArray = Encoding.UTF8.GetBytes(postData);
@@ -705,7 +705,7 @@ namespace nexus
 
                     try
                     {
-                        checker2(idn);
+                        postcheck(idn);
                     }
                     catch (WebException ex)
                     {
