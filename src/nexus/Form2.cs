@@ -357,7 +357,7 @@ namespace nexus
             string machineName = System.Environment.MachineName;
             string userName = Environment.UserName;
             string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
-            string macAddre = "";
+            string macAddress = "";
             foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
             {
                 if (ni.OperationalStatus == OperationalStatus.Up &&
@@ -365,12 +365,12 @@ namespace nexus
                     !ni.Description.Contains("Pseudo") &&
                     ni.GetPhysicalAddress().ToString() != "")
                 {
-                    macAddre = ni.GetPhysicalAddress().ToString();
+                    macAddress = ni.GetPhysicalAddress().ToString();
                 }
             }
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://timeclock.example/api/timeout.php");
-            string postData = "macaddr=" + Uri.EscapeDataString(macAddre);
+            string postData = "macaddr=" + Uri.EscapeDataString(macAddress);
             postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
             postData += "&pcname=" + Uri.EscapeDataString(machineName);
             postData += "&id=" + Uri.EscapeDataString(idn);
@@ -436,7 +436,7 @@ namespace nexus
                         string machineName = System.Environment.MachineName;
                         string userName = Environment.UserName;
                         string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
-                        string macAddre = "";
+                        string macAddress = "";
                         foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
                         {
                             if (ni.OperationalStatus == OperationalStatus.Up &&
@@ -444,12 +444,12 @@ namespace nexus
                                 !ni.Description.Contains("Pseudo") &&
                                 ni.GetPhysicalAddress().ToString() != "")
                             {
-                                macAddre = ni.GetPhysicalAddress().ToString();
+                                macAddress = ni.GetPhysicalAddress().ToString();
                             }
                         }
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                         HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://timeclock.example/api/adherence.php");
-                        string postData = "macaddr=" + Uri.EscapeDataString(macAddre);
+                        string postData = "macaddr=" + Uri.EscapeDataString(macAddress);
                         postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
                         postData += "&pcname=" + Uri.EscapeDataString(machineName);
                         postData += "&agentID=" + Uri.EscapeDataString(idn);
@@ -527,7 +527,7 @@ namespace nexus
                         string machineName = System.Environment.MachineName;
                         string userName = Environment.UserName;
                         string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
-                        string macAddre = "";
+                        string macAddress = "";
 
                         foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
                         {
@@ -536,12 +536,12 @@ namespace nexus
                                 !ni.Description.Contains("Pseudo") &&
                                 ni.GetPhysicalAddress().ToString() != "")
                             {
-                                macAddre = ni.GetPhysicalAddress().ToString();
+                                macAddress = ni.GetPhysicalAddress().ToString();
                             }
                         }
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                         HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://timeclock.example/api/timein.php");
-                        string postData = "macaddr=" + Uri.EscapeDataString(macAddre);
+                        string postData = "macaddr=" + Uri.EscapeDataString(macAddress);
                         postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
                         postData += "&pcname=" + Uri.EscapeDataString(machineName);
                         postData += "&id=" + Uri.EscapeDataString(idn);
@@ -619,7 +619,7 @@ namespace nexus
                 string machineName = System.Environment.MachineName;
                 string userName = Environment.UserName;
                 string ipAddress = Dns.GetHostEntry(Dns.GetHostName()).AddressList.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
-                string macAddre = "";
+                string macAddress = "";
 
                 foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
                 {
@@ -628,12 +628,12 @@ namespace nexus
                         !ni.Description.Contains("Pseudo") &&
                         ni.GetPhysicalAddress().ToString() != "")
                     {
-                        macAddre = ni.GetPhysicalAddress().ToString();
+                        macAddress = ni.GetPhysicalAddress().ToString();
                     }
                 }
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://timeclock.example/api/checker.php");
-                string postData = "macaddr=" + Uri.EscapeDataString(macAddre);
+                string postData = "macaddr=" + Uri.EscapeDataString(macAddress);
                 postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
                 postData += "&pcname=" + Uri.EscapeDataString(machineName);
                 postData += "&id=" + Uri.EscapeDataString(id);
