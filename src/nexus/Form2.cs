@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
-using System.Security.Policy;
 using System.Text;
 using System.Windows.Forms;
 
@@ -316,15 +315,13 @@ namespace nexus
                 {
                     void confirm()
                     {
-                        int check = 0;
                         DialogResult dialogResult = MessageBox.Show("Is your time log accurate? Please make a time adjustment if you need to modify your time log. You can automatically acknowledge your time log for this day by selecting YES.", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                         if (dialogResult == DialogResult.Yes)
                         {
                             // User clicked Yes button
 
-                            check = 1;
-                            timeoutack(check);
+                            timeoutack(1);
 
 
                         }
@@ -352,7 +349,7 @@ namespace nexus
         }
        
 
-        public void timeoutack(int state)
+        public void timeoutack(int ack)
         {
             string machineName = System.Environment.MachineName;
             string userName = Environment.UserName;
@@ -374,7 +371,7 @@ namespace nexus
             postData += "&ipaddr=" + Uri.EscapeDataString(ipAddress);
             postData += "&pcname=" + Uri.EscapeDataString(machineName);
             postData += "&id=" + Uri.EscapeDataString(idn);
-            postData += "&ack=" + state;
+            postData += "&ack=" + ack;
             postData += "&username=" + Uri.EscapeDataString(userName);
 
             byte[] byteArray = Encoding.UTF8.GetBytes(postData);
@@ -729,7 +726,7 @@ namespace nexus
         }
         private void openatt(string id)
         {
-            string url = "https://portal.example/portal/employee/attendance.php?nexusappID=" + id + "";
+            string url = "https://portal.example/portal/employee/attendance.php?nexusappID=" + id;
             try
             {
                 Console.Write(url);
